@@ -1,0 +1,7 @@
+public interface DisplayListInterface {
+    void ResetPager();
+
+    void AddPager();
+
+    void MinusPager();
+}

@@ -1,0 +1,13 @@
+public interface DisplayLogsInterface
+{
+    void DisplayLogs();
+
+    string SearchedFlowState
+    {
+        get;
+        set;
+    }
+
+    void FilteringByFlowState();
+
+}

@@ -1,0 +1,7 @@
+using LanleZo.ExperienceSamplingMethod;
+public interface GetQuaneBexLogsInterface 
+{
+    GetQuaneBexLogs GetDefaultLogsValues (
+        GetQuaneBexLogs getQuaneBexLogs
+    );
+}
