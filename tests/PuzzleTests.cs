@@ -71,5 +71,9 @@ public class PuzzleTests
             puzzle.PuzzleProblem[x, y] = puzzle.PuzzleAnswer[x, y];
         }
         Assert.True(puzzle.CheckAnswer());
+
+        MagicSquare zero = new MagicSquare();
+        zero.GenerateProblem(0);
+        Assert.False(zero.CheckAnswer());
     }
 }

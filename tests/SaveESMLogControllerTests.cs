@@ -29,13 +29,17 @@ public class SaveESMLogControllerTests
         esm.SliderChallengePoint.value = 3;
         esm.SetChallengePoint();
         esm.SaveLogs();
+        esm.InputTask.text = "reading, \"notes\"";
+        esm.SetTask();
+        esm.SaveLogs();
 
         Assert.Equal("3pt", esm.ChallengePointText.text);
         Assert.Equal("5pt", esm.SkillPointText.text);
         string[] lines = File.ReadAllLines(log);
-        Assert.Equal(2, lines.Length);
+        Assert.Equal(3, lines.Length);
         Assert.True(DateTime.TryParse(lines[0].Split(',')[0], out _));
         Assert.EndsWith(",7,5,reading,440,446", lines[0]);
         Assert.EndsWith(",3,5,reading,440,446", lines[1]);
+        Assert.EndsWith(",3,5,\"reading, \"\"notes\"\"\",440,446", lines[2]);
     }
 }

@@ -42,7 +42,12 @@ namespace LanleZo.ExperienceSamplingMethod
         /// </summary>
         public void Save()
         {
-            string line = string.Join(",", DateTime.Now.ToString("s"), SavedChallengePoint, SavedSkillPoint, SavedTask, SavedLeftFrequency, SavedRightFrequency);
+            string task = SavedTask;
+            if (task != null && task.IndexOfAny(new[] { ',', '"', '\r', '\n' }) >= 0)
+            { // カンマ・引用符・改行を含むタスクは引用符で囲む(CSV)
+                task = "\"" + task.Replace("\"", "\"\"") + "\"";
+            }
+            string line = string.Join(",", DateTime.Now.ToString("s"), SavedChallengePoint, SavedSkillPoint, task, SavedLeftFrequency, SavedRightFrequency);
             File.AppendAllText(Path.Combine(Application.persistentDataPath, "ESMLog.csv"), line + Environment.NewLine);
         }
         #endregion

@@ -212,7 +212,7 @@ namespace QuaneBex.Puzle
                 52,3,44,76,77,28,69,20,61,12,53,4,45
             };
             System.Random r = new System.Random();
-            int num = r.Next(1, problemId); // 割引値
+            int num = r.Next(1, Math.Max(1, problemId)); // 割引値(シードが1以下なら1)
             int c = 0;
             for (int x = 0; x < 9; x++)
             { // 横
