@@ -17,29 +17,29 @@ public class SaveESMLogController : SaveESMLog
 
     public void SetChallengePoint()
     {
-        base.SavedChallengePoint = Convert.ToInt32(value: SliderChallengePoint.value);
-        this.ChallengePointText.text = Convert.ToString(value: base.SavedChallengePoint) + "pt";
+        base.SavedChallengePoint = Convert.ToInt32(SliderChallengePoint.value);
+        this.ChallengePointText.text = Convert.ToString(base.SavedChallengePoint) + "pt";
     }
 
     public void SetSkillPoint()
     {
-        base.SavedSkillPoint = Convert.ToInt32(value: SliderSkillPoint.value);
-        this.SkillPointText.text = Convert.ToString(value: base.SavedSkillPoint) + "pt";
+        base.SavedSkillPoint = Convert.ToInt32(SliderSkillPoint.value);
+        this.SkillPointText.text = Convert.ToString(base.SavedSkillPoint) + "pt";
     }
 
     public void SetTask()
     {
-        base.SavedTask = Convert.ToString(value: InputTask.text);
+        base.SavedTask = InputTask.text;
     }
 
     void SetLeftFrequency()
     {
-        base.SavedLeftFrequency = PlayerPrefs.GetInt(key: "NowLeftFrequency");
+        base.SavedLeftFrequency = PlayerPrefs.GetInt("NowLeftFrequency");
     }
 
     void SetRightFrequency()
     {
-        base.SavedRightFrequency = PlayerPrefs.GetInt(key: "NowRightFrequency");
+        base.SavedRightFrequency = PlayerPrefs.GetInt("NowRightFrequency");
     }
 
     public void SaveLogs()
