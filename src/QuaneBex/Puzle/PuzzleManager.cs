@@ -105,12 +105,11 @@ namespace QuaneBex.Puzle
             int j;
             int x;
             int y;
-            int number = 0;
+            int overlap = 0;
             int count = 0;
             int candidate;
             int[,] s = new int[9, 9];
             System.Random r = new System.Random(problemId);
-            int rndValue;
 
             while (true)
             {
@@ -128,21 +127,20 @@ namespace QuaneBex.Puzle
                     for (j = 0; j < 9; j++)
                     { // 以下の処理を各マスにおいて行う
                       // ランダム生成
-                        rndValue = r.Next(9);
-                        candidate = rndValue + 1;
-                        number = 0;
+                        candidate = r.Next(9) + 1;
+                        overlap = 0;
                         for (x = 0; x < j; x++)
                         { // 横にかぶるパターン
                             if (s[i, x] == candidate)
                             {
-                                number = 1;
+                                overlap = 1;
                             }
                         }
                         for (x = 0; x < i; x++)
                         { // 縦にかぶるパターン
                             if (s[x, j] == candidate)
                             {
-                                number = 1;
+                                overlap = 1;
                             }
                         }
                         for (x = i / 3 * 3; x < i / 3 * 3 + 3; x++)
@@ -151,15 +149,15 @@ namespace QuaneBex.Puzle
                             {
                                 if (s[x, y] == candidate)
                                 {
-                                    number = 1;
+                                    overlap = 1;
                                 }
                             }
                         }
-                        if (number == 0)
+                        if (overlap == 0)
                         { // かぶらない場合は確定
                             s[i, j] = candidate;
                         }
-                        if (number == 1)
+                        if (overlap == 1)
                         { // 1ならインクリメント無しで繰り返し
                             j--;
                         }
